@@ -237,7 +237,7 @@ namespace MySEB
                 if (_isListening)
                 {
                     _isListening = false;
-                    _listener.Stop();
+                    _listener?.Stop();
                     _listenerThread.Join();
                     Log("Server đã tạm dừng, ...");
                     btn_OpenServer.Text = @"Mở Server";
@@ -278,6 +278,11 @@ namespace MySEB
                     catch (SocketException ex)
                     {
                         Log("SocketException on port " + port + ": " + ex.Message);
+                    }
+                    catch (FormatException ex)
+                    {
+                        Log("FormatException: " + ex.Message);
+                        return;
                     }
                 }
             }

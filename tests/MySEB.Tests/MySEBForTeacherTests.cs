@@ -250,6 +250,15 @@ namespace MySEB.Tests
             Get<TextBox>(form, "txt_PassMoMySEB").Text = "mở 1=2";
             MessageOf(() => Call(form, "btn_SaveConfig_Click"));
 
+            // With no address in "IP Server" the fault is logged and "Dừng Server" resets the button.
+            Get<ComboBox>(form, "cbo_IPServer").Items.Clear();
+            Call(form, "btn_OpenServer_Click");
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!Get<TextBox>(form, "lbl_ServerStatus").Text.Contains("FormatException") && DateTime.Now < end) Application.DoEvents();
+            Assert.Contains("FormatException", Get<TextBox>(form, "lbl_ServerStatus").Text);
+            Call(form, "btn_OpenServer_Click");
+            Assert.Equal("Mở Server", Get<Button>(form, "btn_OpenServer").Text);
+
             int port = OpenServer(form);
             Assert.Equal(File.ReadAllText(BL_MySEB.FileConfig), Fetch(port));
 
