@@ -221,6 +221,15 @@ namespace MySEB.Tests
             }
         }
 
+        // Waits up to 10 s for the status box to show the text and returns the box's text.
+        static string WaitForStatus(MySEBForTeacher f, string text)
+        {
+            TextBox status = Get<TextBox>(f, "lbl_ServerStatus");
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!status.Text.Contains(text) && DateTime.Now < end) Application.DoEvents();
+            return status.Text;
+        }
+
         // The server picks 127.0.0.1 in "IP Server" and returns the port its status box names.
         static int OpenServer(MySEBForTeacher f)
         {
@@ -228,10 +237,7 @@ namespace MySEB.Tests
             if (!ip.Items.Contains("127.0.0.1")) ip.Items.Add("127.0.0.1");
             ip.SelectedItem = "127.0.0.1";
             Call(f, "btn_OpenServer_Click");
-            TextBox status = Get<TextBox>(f, "lbl_ServerStatus");
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!status.Text.Contains("Listening on port ") && DateTime.Now < end) Application.DoEvents();
-            string text = status.Text;
+            string text = WaitForStatus(f, "Listening on port ");
             int at = text.IndexOf("Listening on port ") + "Listening on port ".Length;
             return int.Parse(text.Substring(at, 4));
         }
@@ -253,9 +259,7 @@ namespace MySEB.Tests
             // With no address in "IP Server" the fault is logged and "Dừng Server" resets the button.
             Get<ComboBox>(form, "cbo_IPServer").Items.Clear();
             Call(form, "btn_OpenServer_Click");
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!Get<TextBox>(form, "lbl_ServerStatus").Text.Contains("FormatException") && DateTime.Now < end) Application.DoEvents();
-            Assert.Contains("FormatException", Get<TextBox>(form, "lbl_ServerStatus").Text);
+            Assert.Contains("FormatException", WaitForStatus(form, "FormatException"));
             Call(form, "btn_OpenServer_Click");
             Assert.Equal("Mở Server", Get<Button>(form, "btn_OpenServer").Text);
 
