@@ -52,7 +52,7 @@ namespace MySEB
             this.txt_DefaultURL = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.lbl_ServerStatus = new System.Windows.Forms.TextBox();
+            this.txt_ServerStatus = new System.Windows.Forms.TextBox();
             this.btn_OpenServer = new System.Windows.Forms.Button();
             this.btn_CheckIP = new System.Windows.Forms.Button();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
@@ -153,7 +153,7 @@ namespace MySEB
             this.chk_ShowPassThoatSEB.TabIndex = 11;
             this.chk_ShowPassThoatSEB.Text = "Hiển thị Password";
             this.chk_ShowPassThoatSEB.UseVisualStyleBackColor = true;
-            this.chk_ShowPassThoatSEB.CheckedChanged += new System.EventHandler(this.chk_ShowPass_CheckedChanged);
+            this.chk_ShowPassThoatSEB.CheckedChanged += new System.EventHandler(this.chk_ShowPassThoatSEB_CheckedChanged);
             // 
             // groupBox1
             // 
@@ -235,7 +235,7 @@ namespace MySEB
             // 
             this.groupBox7.Controls.Add(this.label3);
             this.groupBox7.Controls.Add(this.cbo_IPServer);
-            this.groupBox7.Controls.Add(this.lbl_ServerStatus);
+            this.groupBox7.Controls.Add(this.txt_ServerStatus);
             this.groupBox7.Controls.Add(this.btn_OpenServer);
             this.groupBox7.Controls.Add(this.btn_CheckIP);
             this.groupBox7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -246,15 +246,15 @@ namespace MySEB
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "Trạng thái của Server";
             // 
-            // lbl_ServerStatus
+            // txt_ServerStatus
             // 
-            this.lbl_ServerStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_ServerStatus.Location = new System.Drawing.Point(7, 45);
-            this.lbl_ServerStatus.Multiline = true;
-            this.lbl_ServerStatus.Name = "lbl_ServerStatus";
-            this.lbl_ServerStatus.Size = new System.Drawing.Size(363, 141);
-            this.lbl_ServerStatus.TabIndex = 23;
-            this.lbl_ServerStatus.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lbl_ServerStatus_KeyPress);
+            this.txt_ServerStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txt_ServerStatus.Location = new System.Drawing.Point(7, 45);
+            this.txt_ServerStatus.Multiline = true;
+            this.txt_ServerStatus.Name = "txt_ServerStatus";
+            this.txt_ServerStatus.Size = new System.Drawing.Size(363, 141);
+            this.txt_ServerStatus.TabIndex = 23;
+            this.txt_ServerStatus.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_ServerStatus_KeyPress);
             // 
             // btn_OpenServer
             // 
@@ -332,7 +332,7 @@ namespace MySEB
             this.txt_AppAvailable.Name = "txt_AppAvailable";
             this.txt_AppAvailable.Size = new System.Drawing.Size(364, 20);
             this.txt_AppAvailable.TabIndex = 2;
-            this.txt_AppAvailable.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_AppBlock_KeyPress);
+            this.txt_AppAvailable.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_AppAvailable_KeyPress);
             this.txt_AppAvailable.Validated += new System.EventHandler(this.txt_AppAvailable_Validated);
             // 
             // btn_AddApp
@@ -415,7 +415,7 @@ namespace MySEB
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MySEB for Teacher";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MySEBForTeacher_FormClosing);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.admin_MySEB_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MySEBForTeacher_KeyPress);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);
@@ -458,7 +458,7 @@ namespace MySEB
         private CheckBox chk_ShowPassMoSEB;
         private Button btn_CheckIP;
         private Button btn_OpenServer;
-        private TextBox lbl_ServerStatus;
+        private TextBox txt_ServerStatus;
         private ComboBox cbo_IPServer;
         private Label label3;
         private GroupBox groupBox7;

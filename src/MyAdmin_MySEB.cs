@@ -119,7 +119,7 @@ namespace MySEB
             MessageBox.Show("Đã lưu cấu hình thành công!!!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void chk_ShowPass_CheckedChanged(object sender, EventArgs e)
+        private void chk_ShowPassThoatSEB_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_ShowPassThoatSEB.Checked) txt_PassThoatMySEB.PasswordChar = '\0';
             else txt_PassThoatMySEB.PasswordChar = '*';
@@ -182,7 +182,7 @@ namespace MySEB
         }
         
 
-        private void txt_AppBlock_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_AppAvailable_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Convert.ToInt32(e.KeyChar) == 13)
             {
@@ -190,7 +190,7 @@ namespace MySEB
             }
         }
 
-        private void admin_MySEB_KeyPress(object sender, KeyPressEventArgs e)
+        private void MySEBForTeacher_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)27) btn_Exit_Click(sender, e); //ESC
         }
@@ -319,7 +319,7 @@ namespace MySEB
                     this.Invoke(new Action<string>(Log), new object[] { message });
                     return;
                 }
-                lbl_ServerStatus.Text = $"{DateTime.Now}: {message}" + Environment.NewLine + lbl_ServerStatus.Text;
+                txt_ServerStatus.Text = $"{DateTime.Now}: {message}" + Environment.NewLine + txt_ServerStatus.Text;
 
             }
             catch { }
@@ -353,7 +353,7 @@ namespace MySEB
             if (btn_OpenServer.Text == @"Dừng Server") btn_OpenServer_Click(null, null);
         }
 
-        private void lbl_ServerStatus_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_ServerStatus_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }

@@ -140,7 +140,7 @@ namespace MySEB.Tests
             Assert.True(form.IsDisposed);
 
             SavedForm().Show();
-            Press(form, "admin_MySEB_KeyPress", (char)27);
+            Press(form, "MySEBForTeacher_KeyPress", (char)27);
             Assert.True(form.IsDisposed);
         }
 
@@ -175,7 +175,7 @@ namespace MySEB.Tests
             ListBox lbx = Get<ListBox>(form, "lbx_AppAvailable");
 
             txt.Text = " Notepad.EXE ";
-            Press(form, "txt_AppBlock_KeyPress", '\r');
+            Press(form, "txt_AppAvailable_KeyPress", '\r');
             txt.Text = "notepad.exe";
             Call(form, "btn_AddApp_Click");
             txt.Text = "calc.exe";
@@ -224,7 +224,7 @@ namespace MySEB.Tests
         // Waits up to 10 s for the status box to show the text and returns the box's text.
         static string WaitForStatus(MySEBForTeacher f, string text)
         {
-            TextBox status = Get<TextBox>(f, "lbl_ServerStatus");
+            TextBox status = Get<TextBox>(f, "txt_ServerStatus");
             DateTime end = DateTime.Now.AddSeconds(10);
             while (!status.Text.Contains(text) && DateTime.Now < end) Application.DoEvents();
             return status.Text;
@@ -292,7 +292,7 @@ namespace MySEB.Tests
             {
                 SavedForm().Show();
                 Assert.Equal(5001, OpenServer(form));
-                Assert.Contains("SocketException on port 5000", Get<TextBox>(form, "lbl_ServerStatus").Text);
+                Assert.Contains("SocketException on port 5000", Get<TextBox>(form, "txt_ServerStatus").Text);
                 form.Close();
             }
             finally { taken.Stop(); }
