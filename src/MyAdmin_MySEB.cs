@@ -127,7 +127,7 @@ namespace MySEB
 
         private void txt_URL_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btn_AddURL_Click(sender, e);
             }
@@ -184,7 +184,7 @@ namespace MySEB
 
         private void txt_AppAvailable_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btn_AddApp_Click(sender, e);
             }
@@ -192,7 +192,7 @@ namespace MySEB
 
         private void MySEBForTeacher_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)27) btn_Exit_Click(sender, e); //ESC
+            if (e.KeyChar == (char)Keys.Escape) btn_Exit_Click(sender, e);
         }
 
         private void chk_ShowPassMoSEB_CheckedChanged(object sender, EventArgs e)

@@ -140,7 +140,7 @@ namespace MySEB.Tests
             Assert.True(form.IsDisposed);
 
             SavedForm().Show();
-            Press(form, "MySEBForTeacher_KeyPress", (char)27);
+            Press(form, "MySEBForTeacher_KeyPress", (char)Keys.Escape);
             Assert.True(form.IsDisposed);
         }
 
