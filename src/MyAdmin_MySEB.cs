@@ -155,7 +155,7 @@ namespace MySEB
         private void btn_AddApp_Click(object sender, EventArgs e)
         {
             txt_AppAvailable.Text = txt_AppAvailable.Text.ToLower().Trim();
-            if (txt_AppAvailable.Text.ToLower() != "")
+            if (txt_AppAvailable.Text != "")
             {
                 Boolean Ok = true;
                 foreach (var item in lbx_AppAvailable.Items)
@@ -314,7 +314,7 @@ namespace MySEB
         {
             try
             {
-                if (this.InvokeRequired == true)
+                if (this.InvokeRequired)
                 {
                     this.Invoke(new Action<string>(Log), new object[] { message });
                     return;
